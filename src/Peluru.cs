@@ -1,0 +1,31 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class Peluru : MonoBehaviour
+{
+    public Rigidbody peluru;
+    public int kecepatan;
+
+    public Peluru()
+    {
+        kecepatan = 20;
+    }
+
+    public virtual void Update()
+    {
+        if (Input.GetButtonDown("Fire1"))
+        {
+            Rigidbody rigidbody = (Rigidbody) UnityEngine.Object.Instantiate(peluru, transform.position, transform.rotation);
+            // Converts local forward speed to world space, so shots follow the gun's facing at
+            // kecepatan units per second.
+            rigidbody.velocity = transform.TransformDirection(new Vector3(0, 0, kecepatan));
+            // Stops the shot from hitting its own shooter on spawn; both colliders must exist.
+            Physics.IgnoreCollision(rigidbody.collider, transform.root.collider);
+        }
+    }
+
+    public virtual void Main()
+    {
+    }
+}
