@@ -21,9 +21,9 @@ public class Countdown_2 : MonoBehaviour
             timer = 0;
         // Minutes and seconds from the remaining time, e.g. 75.4 s gives 1 and 15, shown as
         // "1:15".
-        int num1 = (int) (timer % 60);
-        int num2 = (int) (timer / 60);
-        gText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition((object) num2, ":"), (object) num1);
+        int seconds = (int) (timer % 60);
+        int minutes = (int) (timer / 60);
+        gText.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(minutes, ":"), seconds);
         if (timer <= 0.0)
         {
             timer = 0;

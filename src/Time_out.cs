@@ -23,9 +23,9 @@ public class Time_out : MonoBehaviour
         timer -= Time.deltaTime;
         // No clamp before display, and casts truncate toward zero, so e.g. 3.5 s shows "waktumu:
         // 0:3" and -0.01 s shows "0:0".
-        int num1 = (int) (timer % 60);
-        int num2 = (int) (timer / 60);
-        textnya.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("waktumu: ", (object) num2), ":"), (object) num1);
+        int seconds = (int) (timer % 60);
+        int minutes = (int) (timer / 60);
+        textnya.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("waktumu: ", minutes), ":"), seconds);
         if (timer <= 0.0)
         {
             timer = 0;
