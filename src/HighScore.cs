@@ -11,7 +11,7 @@ public class HighScore : MonoBehaviour
     public virtual void Awake()
     {
         // Read once on Awake; later changes to Score1 are not shown until the next load.
-        textnya.text = RuntimeServices.op_Addition("Skornya: ", (object) PlayerPrefs.GetInt("Score1"));
+        textnya.text = RuntimeServices.op_Addition("Skornya: ", PlayerPrefs.GetInt("Score1"));
     }
 
     public virtual void OnMouseDown()

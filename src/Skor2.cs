@@ -15,7 +15,7 @@ public class Skor2 : MonoBehaviour
     {
         // Rebuilt every frame so saved name or score changes show at once; missing keys read as
         // defaults.
-        textnya.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(PlayerPrefs.GetString("PlayerName"), " : "), (object) PlayerPrefs.GetInt("Score1"));
+        textnya.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(PlayerPrefs.GetString("PlayerName"), " : "), PlayerPrefs.GetInt("Score1"));
     }
 
     public virtual void Main()

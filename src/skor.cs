@@ -14,7 +14,7 @@ public class skor : MonoBehaviour
     public virtual void Update()
     {
         // Same text as Skor2 but drawn with GUIText; refreshed every frame from saved settings.
-        MyGUI.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(PlayerPrefs.GetString("PlayerName"), " : "), (object) PlayerPrefs.GetInt("Score1"));
+        MyGUI.text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(PlayerPrefs.GetString("PlayerName"), " : "), PlayerPrefs.GetInt("Score1"));
     }
 
     public virtual void Main()
