@@ -11,8 +11,8 @@ public class Ledakan : MonoBehaviour
         // Only the first contact point is used to place the explosion.
         ContactPoint contactPoint = collision.contacts[0];
         // Turns the explosion so its up axis follows the surface normal it hit.
-        Quaternion quaternion = Quaternion.FromToRotation(Vector3.up, contactPoint.normal);
-        UnityEngine.Object.Instantiate(ledakan, contactPoint.point, quaternion);
+        Quaternion rotation = Quaternion.FromToRotation(Vector3.up, contactPoint.normal);
+        UnityEngine.Object.Instantiate(ledakan, contactPoint.point, rotation);
         // Destroying the projectile makes it explode once only.
         UnityEngine.Object.Destroy(gameObject);
     }

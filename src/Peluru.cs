@@ -16,12 +16,12 @@ public class Peluru : MonoBehaviour
     {
         if (Input.GetButtonDown("Fire1"))
         {
-            Rigidbody rigidbody = (Rigidbody) UnityEngine.Object.Instantiate(peluru, transform.position, transform.rotation);
+            Rigidbody shot = (Rigidbody) UnityEngine.Object.Instantiate(peluru, transform.position, transform.rotation);
             // Converts local forward speed to world space, so shots follow the gun's facing at
             // kecepatan units per second.
-            rigidbody.velocity = transform.TransformDirection(new Vector3(0, 0, kecepatan));
+            shot.velocity = transform.TransformDirection(new Vector3(0, 0, kecepatan));
             // Stops the shot from hitting its own shooter on spawn; both colliders must exist.
-            Physics.IgnoreCollision(rigidbody.collider, transform.root.collider);
+            Physics.IgnoreCollision(shot.collider, transform.root.collider);
         }
     }
 
